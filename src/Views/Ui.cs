@@ -104,14 +104,14 @@ namespace ElvaLix.WordAddIn.Views
             return cb;
         }
 
-        public static Button PrimaryButton(string text, bool isEnabled = true)
+        public static Button PrimaryButton(string text, bool isEnabled = true, bool block = false, bool fill = false)
         {
-            return MakeButton(text, UiColors.Primary, UiColors.Surface, UiColors.PrimaryHover, isEnabled, false);
+            return MakeButton(text, UiColors.Primary, UiColors.Surface, UiColors.PrimaryHover, isEnabled, false, block || fill);
         }
 
-        public static Button DefaultButton(string text, bool isEnabled = true)
+        public static Button DefaultButton(string text, bool isEnabled = true, bool block = false, bool fill = false)
         {
-            return MakeButton(text, UiColors.Surface, UiColors.Text, UiColors.HeaderBg, isEnabled, false);
+            return MakeButton(text, UiColors.Surface, UiColors.Text, UiColors.HeaderBg, isEnabled, false, block || fill);
         }
 
         public static Button DangerButton(string text, bool isEnabled = true)
@@ -130,7 +130,7 @@ namespace ElvaLix.WordAddIn.Views
         }
 
         private static Button MakeButton(string text, Brush bg, Brush fg, Brush hoverBg,
-                                         bool isEnabled, bool small)
+                                         bool isEnabled, bool small, bool stretch = false)
         {
             var btn = new Button
             {
@@ -144,6 +144,8 @@ namespace ElvaLix.WordAddIn.Views
                 Cursor = isEnabled ? Cursors.Hand : null,
                 IsEnabled = isEnabled,
                 Margin = new Thickness(0, 0, 6, 0),
+                // A stretched button fills its container's width; otherwise it keeps to its content.
+                HorizontalAlignment = stretch ? HorizontalAlignment.Stretch : HorizontalAlignment.Left,
                 Template = Themes.ButtonTemplate,
             };
 

@@ -16,7 +16,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             Margin = new Thickness(0, 0, 0, 10);
         }
 
-        protected Border MakeStepBlock(UIElement content)
+        protected Border MakeStepBlock(UIElement content = null)
         {
             // Builds the same border as Ui.StepBlock. Styling changes need to be made in both
             // places to keep cards consistent.
