@@ -337,6 +337,8 @@ namespace ElvaLix.WordAddIn.Views
         private static void AttachPlaceholder(TextBox tb, string placeholder)
         {
             tb.Text = placeholder;
+            // Readers compare Text with Tag to tell the placeholder from typed input.
+            tb.Tag = placeholder;
             // Text and foreground are set together: the foreground is what marks the text as a
             // placeholder rather than real input. Callers reading Text get the placeholder string
             // until the user types.
