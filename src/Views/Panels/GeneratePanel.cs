@@ -266,9 +266,9 @@ namespace ElvaLix.WordAddIn.Views.Panels
                     var text = tb.Text;
                     var tag = tb.Tag as string;
                     // The placeholder may be kept in Tag and shown as Text, so text equal to Tag
-                    // counts as empty; an empty or placeholder title returns the fixed default
-                    // below.
-                    if (!string.IsNullOrEmpty(text) && text != tag)
+                    // counts as empty; an empty, blank or placeholder title returns the fixed
+                    // default below.
+                    if (!string.IsNullOrWhiteSpace(text) && text != tag)
                     {
                         return text.Trim();
                     }

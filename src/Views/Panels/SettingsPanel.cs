@@ -35,6 +35,10 @@ namespace ElvaLix.WordAddIn.Views.Panels
             blCard.Child = blCol;
             Children.Add(blCard);
 
+            // Values already in AppState are shown first, so the sync below keeps them.
+            LoadFromState(_dsKeyBox, AppState.DeepSeekApiKey);
+            LoadFromState(_blKeyBox, AppState.BailianApiKey);
+            LoadFromState(_blAppIdBox, AppState.BailianAppId);
             // 输入变更即写入 AppState（「变更自动保存」）
             _dsKeyBox.TextChanged += (s, e) => SyncToState();
             _blKeyBox.TextChanged += (s, e) => SyncToState();
@@ -50,6 +54,14 @@ namespace ElvaLix.WordAddIn.Views.Panels
             AppState.DeepSeekApiKey = CleanText(_dsKeyBox);
             AppState.BailianApiKey = CleanText(_blKeyBox);
             AppState.BailianAppId = CleanText(_blAppIdBox);
+        }
+
+        private static void LoadFromState(TextBox box, string value)
+        {
+            // An empty value keeps the placeholder.
+            if (string.IsNullOrEmpty(value)) return;
+            box.Text = value;
+            box.Foreground = UiColors.Text;
         }
 
         /// <summary>
@@ -70,9 +82,9 @@ namespace ElvaLix.WordAddIn.Views.Panels
             _dsModelBox = Ui.FieldSelect(double.NaN);
             _dsModelBox.Items.Add(new ComboBoxItem { Content = "deepseek-chat" });
             _dsModelBox.Items.Add(new ComboBoxItem { Content = "deepseek-reasoner" });
-            // Set before the handler is attached, so building the panel does not write
-            // AppState.DeepSeekModel. Only a later user selection does.
-            _dsModelBox.SelectedIndex = 0;
+            // Set from AppState before the handler is attached, so building the panel does not
+            // write AppState.DeepSeekModel. Only a later user selection does.
+            _dsModelBox.SelectedIndex = AppState.DeepSeekModel == "deepseek-reasoner" ? 1 : 0;
             _dsModelBox.SelectionChanged += (s, e) =>
                 AppState.DeepSeekModel = (_dsModelBox.SelectedItem as ComboBoxItem)?.Content as string ?? "deepseek-chat";
             return _dsModelBox;

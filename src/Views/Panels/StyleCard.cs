@@ -176,8 +176,8 @@ namespace ElvaLix.WordAddIn.Views.Panels
             Grid.SetColumn(sel, 0);
             g.Children.Add(sel);
             var val = MakeCardInput("");
-            // Set once from the preset string; nothing here updates it when the selection changes.
-            val.IsEnabled = special != "（无）";
+            // Set once from the shown selection; nothing here updates it when the selection changes.
+            val.IsEnabled = sel.SelectedIndex != 0;
             val.Margin = new Thickness(6, 0, 0, 0);
             Grid.SetColumn(val, 1);
             g.Children.Add(val);
