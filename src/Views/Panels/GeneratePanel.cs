@@ -56,7 +56,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Foreground = UiColors.Text,
                 BorderBrush = UiColors.FieldBorder,
                 BorderThickness = new Thickness(1),
-                HorizontalAlignment = System.Windows.HorizontalAlignment.Left,
+                HorizontalAlignment = HorizontalAlignment.Left,
                 Cursor = Cursors.Hand,
                 Template = Themes.ButtonTemplate,
                 Margin = new Thickness(0, 0, 0, 8),
@@ -531,16 +531,16 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 FontSize = 13,
                 Foreground = UiColors.Placeholder,
                 VerticalAlignment = VerticalAlignment.Center,
-                HorizontalAlignment = System.Windows.HorizontalAlignment.Left,
+                HorizontalAlignment = HorizontalAlignment.Left,
             };
             Grid.SetColumn(left, 0);
             grid.Children.Add(left);
 
-            var arrow = new System.Windows.Shapes.Path
+            var arrow = new Path
             {
                 Data = Geometry.Parse("M0,0 L4,4 8,0"),
                 Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#9AA3C7")),
-                HorizontalAlignment = System.Windows.HorizontalAlignment.Right,
+                HorizontalAlignment = HorizontalAlignment.Right,
                 VerticalAlignment = VerticalAlignment.Center,
                 Margin = new Thickness(0, 0, 2, 0),
             };
@@ -620,29 +620,29 @@ namespace ElvaLix.WordAddIn.Views.Panels
         /// <summary>一级分类项。</summary>
         private class MajorGroupItem : Border
         {
-            private readonly System.Windows.Controls.TextBlock _label;
+            private readonly TextBlock _label;
             public bool IsActive;
 
             public MajorGroupItem(string label)
             {
                 Background = UiColors.Surface;
-                Padding = new System.Windows.Thickness(16, 10, 24, 10);
-                Cursor = System.Windows.Input.Cursors.Hand;
+                Padding = new Thickness(16, 10, 24, 10);
+                Cursor = Cursors.Hand;
 
-                var row = new StackPanel { Orientation = System.Windows.Controls.Orientation.Horizontal };
-                _label = new System.Windows.Controls.TextBlock
+                var row = new StackPanel { Orientation = Orientation.Horizontal };
+                _label = new TextBlock
                 {
                     Text = label,
                     FontSize = 13,
                     Foreground = UiColors.TextBlueMid,
                 };
                 row.Children.Add(_label);
-                var arrow = new System.Windows.Controls.TextBlock
+                var arrow = new TextBlock
                 {
                     Text = ">",
                     FontSize = 13,
                     Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#9AA8D9")),
-                    Margin = new System.Windows.Thickness(8, 0, 0, 0),
+                    Margin = new Thickness(8, 0, 0, 0),
                 };
                 row.Children.Add(arrow);
                 Child = row;
@@ -665,15 +665,15 @@ namespace ElvaLix.WordAddIn.Views.Panels
         /// <summary>二级项目项。</summary>
         private class MajorItem : Border
         {
-            private readonly System.Windows.Controls.TextBlock _label;
+            private readonly TextBlock _label;
             public bool IsSelected;
 
             public MajorItem(string label)
             {
                 Background = UiColors.Surface;
-                Padding = new System.Windows.Thickness(16, 10, 16, 10);
-                Cursor = System.Windows.Input.Cursors.Hand;
-                _label = new System.Windows.Controls.TextBlock
+                Padding = new Thickness(16, 10, 16, 10);
+                Cursor = Cursors.Hand;
+                _label = new TextBlock
                 {
                     Text = label,
                     FontSize = 13,

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 
 namespace ElvaLix.WordAddIn.Views.Panels
 {
@@ -31,7 +32,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             };
         }
 
-        protected Border TintedPanel(System.Windows.Media.Brush bg, System.Windows.Media.Brush border, UIElement content)
+        protected Border TintedPanel(Brush bg, Brush border, UIElement content)
         {
             return new Border
             {

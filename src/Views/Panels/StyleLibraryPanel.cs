@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media;
 
 namespace ElvaLix.WordAddIn.Views.Panels
@@ -290,7 +291,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Padding = new Thickness(10),
                 Width = 150,
                 Margin = new Thickness(0, 0, 10, 10),
-                Cursor = System.Windows.Input.Cursors.Hand,
+                Cursor = Cursors.Hand,
             };
 
             card.MouseEnter += (s, e) =>
@@ -488,7 +489,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Text = "修改",
                 FontSize = 12,
                 Foreground = UiColors.Link,
-                Cursor = System.Windows.Input.Cursors.Hand,
+                Cursor = Cursors.Hand,
                 TextDecorations = TextDecorations.Underline,
                 HorizontalAlignment = HorizontalAlignment.Center,
             };
