@@ -117,7 +117,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             {
                 Child = new TextBlock { Text = data.Type, FontSize = 12, Foreground = UiColors.TextAccent },
                 BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#B8C7F5")),
-                Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F3F6FF")),
+                Background = UiColors.TintBlue,
                 BorderThickness = new Thickness(1),
                 Padding = new Thickness(6, 1, 6, 1),
                 Margin = new Thickness(8, 0, 0, 0),

@@ -469,7 +469,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             {
                 Width = 420,
                 MinHeight = 200,
-                BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#D5DCF8")),
+                BorderBrush = UiColors.BorderSoft,
                 BorderThickness = new Thickness(1),
                 CornerRadius = new CornerRadius(10),
                 Background = UiColors.Surface,

@@ -156,7 +156,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Width = 64,
                 FontSize = 13,
                 Padding = new Thickness(6, 4, 6, 4),
-                BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#C8C6C4")),
+                BorderBrush = UiColors.FieldBorder,
                 BorderThickness = new Thickness(1),
                 Template = Themes.TextBoxTemplate,
                 VerticalContentAlignment = VerticalAlignment.Center,
@@ -346,7 +346,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             {
                 Text = "或分析本地模板文件",
                 FontSize = 12,
-                Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#8A8886")),
+                Foreground = UiColors.TextGray,
                 Margin = new Thickness(12, 0, 12, 0),
             };
             Grid.SetColumn(tb, 1);
@@ -460,8 +460,8 @@ namespace ElvaLix.WordAddIn.Views.Panels
 
             Border bd = new Border
             {
-                Background = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#F5F5F5")),
-                BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#E5E5E5")),
+                Background = UiColors.HeaderBg,
+                BorderBrush = UiColors.Border,
                 BorderThickness = new Thickness(0, 0, 1, 1),
                 Padding = new Thickness(6, 6, 6, 6),
                 Child = new TextBlock { Text = text, FontSize = 12, FontWeight = FontWeights.SemiBold },
@@ -502,7 +502,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         {
             Border bd = new Border
             {
-                BorderBrush = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#E5E5E5")),
+                BorderBrush = UiColors.Border,
                 BorderThickness = new Thickness(0, 0, 1, 1),
                 Padding = new Thickness(6, 6, 6, 6),
                 Child = content ?? new TextBlock { Text = text ?? "", FontSize = 12 },
