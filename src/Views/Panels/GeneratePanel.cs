@@ -288,15 +288,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             AddOutlineHeader("标题");
             AddOutlineHeader("操作");
 
-            var border = new Border
-            {
-                Child = _outlineGrid,
-                BorderBrush = UiColors.Border,
-                BorderThickness = new Thickness(1),
-                Margin = new Thickness(0, 0, 0, 8),
-                MaxHeight = 280,
-            };
-            return border;
+            return BuildOutlineWrap(_outlineGrid);
         }
 
         private void FillOutline()

@@ -49,7 +49,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         {
             // MaxHeight of 280 clips taller tables, since a Border does not scroll. Scrolling must
             // come from the content passed in.
-            var border = new Border
+            return new Border
             {
                 Child = tableContent,
                 BorderBrush = UiColors.Border,
@@ -57,7 +57,6 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Margin = new Thickness(0, 0, 0, 8),
                 MaxHeight = 280,
             };
-            return border;
         }
     }
 }

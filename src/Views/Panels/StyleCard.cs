@@ -69,9 +69,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             Grid.SetColumn(lab, 0);
             row.Children.Add(lab);
 
-            // The cast means input must be a FrameworkElement; any other UIElement throws
-            // InvalidCastException here.
-            Grid.SetColumn((FrameworkElement)input, 1);
+            Grid.SetColumn(input, 1);
             row.Children.Add(input);
             parent.Children.Add(row);
         }

@@ -251,8 +251,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             };
             foreach (string[] s in schools)
             {
-                Border card = MakeSchoolCard(s[0], s[1]);
-                _schoolGrid.Children.Add(card);
+                _schoolGrid.Children.Add(MakeSchoolCard(s[0], s[1]));
             }
             sp.Children.Add(_schoolGrid);
 
