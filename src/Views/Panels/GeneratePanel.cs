@@ -47,7 +47,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             step2Inner.Children.Add(Ui.StepTitle("步骤 2：关联源码"));
             step2Inner.Children.Add(Ui.StepDesc("上传毕设项目源码 zip 包，扫描后生成「项目事实清单」，正文将严格依据清单撰写。"));
 
-            var fileRow = new Button
+            var fileButton = new Button
             {
                 Content = "选择 zip 文件…",
                 FontSize = 13,
@@ -61,7 +61,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 Template = Themes.ButtonTemplate,
                 Margin = new Thickness(0, 0, 0, 8),
             };
-            step2Inner.Children.Add(fileRow);
+            step2Inner.Children.Add(fileButton);
 
             _scanButton = Ui.PrimaryButton("扫描项目源码", block: true);
             _scanButton.Click += ScanButton_Click;
