@@ -104,14 +104,14 @@ namespace ElvaLix.WordAddIn.Views
             return cb;
         }
 
-        public static Button PrimaryButton(string text, bool isEnabled = true, bool block = false, bool fill = false)
+        public static Button PrimaryButton(string text, bool isEnabled = true, bool block = false)
         {
-            return MakeButton(text, UiColors.Primary, UiColors.Surface, UiColors.PrimaryHover, isEnabled, false, block || fill);
+            return MakeButton(text, UiColors.Primary, UiColors.Surface, UiColors.PrimaryHover, isEnabled, false, block);
         }
 
-        public static Button DefaultButton(string text, bool isEnabled = true, bool block = false, bool fill = false)
+        public static Button DefaultButton(string text, bool isEnabled = true, bool block = false)
         {
-            return MakeButton(text, UiColors.Surface, UiColors.Text, UiColors.HeaderBg, isEnabled, false, block || fill);
+            return MakeButton(text, UiColors.Surface, UiColors.Text, UiColors.HeaderBg, isEnabled, false, block);
         }
 
         public static Button DangerButton(string text, bool isEnabled = true)

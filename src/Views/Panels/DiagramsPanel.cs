@@ -38,7 +38,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             _list = new StackPanel();
             Children.Add(_list);
 
-            var demoBtn = Ui.DefaultButton("加载示例图代码", fill: true);
+            var demoBtn = Ui.DefaultButton("加载示例图代码", block: true);
             demoBtn.Click += (s, e) => LoadMockDiagrams();
             Children.Add(new StackPanel { Margin = new Thickness(0, 8, 0, 0), Children = { demoBtn } });
         }

@@ -30,7 +30,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             col.Children.Add(Ui.FieldRowVertical("Mermaid 源码", Ui.MonospaceInput(
                 "flowchart TD\n  A[开始] --> B[处理]\n  B --> C[结束]", 160)));
 
-            var okBtn = Ui.PrimaryButton("确定插入 Word", fill: true);
+            var okBtn = Ui.PrimaryButton("确定插入 Word", block: true);
             okBtn.Click += (s, e) =>
             {
                 // Uses "流程图" if nothing is selected or the item content is not a string.
@@ -39,7 +39,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
                 // Only reports in the status line. No Word or Visio call is made here.
                 _status.Text = $"已将「{type}」插入到 Word 当前光标位置（mock）。";
             };
-            var quickBtn = Ui.DefaultButton("快速测试", fill: true);
+            var quickBtn = Ui.DefaultButton("快速测试", block: true);
             quickBtn.Click += (s, e) =>
             {
                 _status.Foreground = UiColors.TextSecondary;
