@@ -12,12 +12,12 @@ namespace ElvaLix.WordAddIn.Views.Panels
         {
             // _status is assigned further down, but the click handlers only read it when a button
             // is clicked, and that is after construction finishes.
-            var stepCard = MakeStepBlock(null);
+            var stepCard = MakeStepBlock();
             var col = new StackPanel();
             col.Children.Add(Ui.StepTitle("流程图"));
             col.Children.Add(Ui.StepDesc("选择图类型并输入 Mermaid 源码，点击确定后将调用本机 Visio 绘制并插入到 Word 当前光标位置（需安装 Visio 桌面版）。"));
 
-            _typeSelect = Ui.FieldSelect(double.NaN);
+            _typeSelect = Ui.FieldSelect();
             _typeSelect.Items.Add(new ComboBoxItem { Content = "流程图" });
             _typeSelect.Items.Add(new ComboBoxItem { Content = "架构图" });
             _typeSelect.Items.Add(new ComboBoxItem { Content = "功能图" });

@@ -15,7 +15,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         {
             Children.Add(Ui.StepDesc("API Key 与应用 ID 保存在本机浏览器中。DeepSeek 用于大纲与正文；百炼用于文献检索与正文引用。"));
 
-            var dsCard = MakeStepBlock(null);
+            var dsCard = MakeStepBlock();
             var dsCol = new StackPanel();
             dsCol.Children.Add(Ui.StepTitle("DeepSeek"));
             _dsKeyBox = Ui.FieldInput("sk-...");
@@ -24,7 +24,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             dsCard.Child = dsCol;
             Children.Add(dsCard);
 
-            var blCard = MakeStepBlock(null);
+            var blCard = MakeStepBlock();
             var blCol = new StackPanel();
             blCol.Children.Add(Ui.StepTitle("百炼（参考文献）"));
             _blKeyBox = Ui.FieldInput("sk-...");
@@ -78,7 +78,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
 
         private UIElement BuildModelSelect()
         {
-            _dsModelBox = Ui.FieldSelect(double.NaN);
+            _dsModelBox = Ui.FieldSelect();
             _dsModelBox.Items.Add(new ComboBoxItem { Content = "deepseek-chat" });
             _dsModelBox.Items.Add(new ComboBoxItem { Content = "deepseek-reasoner" });
             // Set from AppState before the handler is attached, so building the panel does not

@@ -20,7 +20,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         public StyleLibraryPanel()
         {
             // Step header
-            Border stepBlock = MakeStepBlock(null);
+            Border stepBlock = MakeStepBlock();
             StackPanel stepInner = new StackPanel();
 
             // Mode radios
@@ -197,7 +197,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         // ── Preset actions ──
         private UIElement BuildPresetActions()
         {
-            Button applyBtn = Ui.PrimaryButton("应用到 Word", true);
+            Button applyBtn = Ui.PrimaryButton("应用到 Word");
             // Applying only reports success in the status line. No Word document calls are made
             // from this panel.
             applyBtn.Click += (s, e) => { _status.Text = "预设样式已应用到 Word 文档。"; };
@@ -365,10 +365,10 @@ namespace ElvaLix.WordAddIn.Views.Panels
         // ── Template input ──
         private UIElement BuildTemplateInputRow()
         {
-            Button selectBtn = Ui.DefaultButton("选择文件", true);
+            Button selectBtn = Ui.DefaultButton("选择文件");
             TextBox input = Ui.FieldInput("模板文件本地路径，例如 D:\\templates\\demo.docx");
             input.MinWidth = 100;
-            Button analyzeBtn = Ui.PrimaryButton("分析模板", true);
+            Button analyzeBtn = Ui.PrimaryButton("分析模板");
             // The table is filled before the status text is set. The path typed in the input box
             // is not read by this handler.
             analyzeBtn.Click += (s, e) => { FillTemplateTable(); _status.Text = "模板分析完成，已识别以下样式。"; };
