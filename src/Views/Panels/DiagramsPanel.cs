@@ -6,7 +6,7 @@ using System.Windows.Media;
 
 namespace ElvaLix.WordAddIn.Views.Panels
 {
-    /// <summary>③图表：将图表对应源代码展示在侧栏。</summary>
+    /// <summary>图表：将图表对应源代码展示在侧栏。</summary>
     internal class DiagramsPanel : PanelBase
     {
         private readonly Border _emptyHint;

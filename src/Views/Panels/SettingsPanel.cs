@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace ElvaLix.WordAddIn.Views.Panels
 {
-    /// <summary>⑤设置：API Key 与模型配置，保存到 AppState。DeepSeek 用于大纲/正文；百炼用于参考文献检索。</summary>
+    /// <summary>设置：API Key 与模型配置，保存到 AppState。DeepSeek 用于大纲/正文；百炼用于参考文献检索。</summary>
     internal class SettingsPanel : PanelBase
     {
         private TextBox _dsKeyBox;
