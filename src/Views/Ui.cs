@@ -130,7 +130,7 @@ namespace ElvaLix.WordAddIn.Views
         }
 
         private static Button MakeButton(string text, Brush bg, Brush fg, Brush hoverBg,
-                                         bool isEnabled, bool small, bool stretch = false)
+                                         bool isEnabled, bool small, bool block = false)
         {
             var btn = new Button
             {
@@ -145,7 +145,7 @@ namespace ElvaLix.WordAddIn.Views
                 IsEnabled = isEnabled,
                 Margin = new Thickness(0, 0, 6, 0),
                 // A stretched button fills its container's width; otherwise it keeps to its content.
-                HorizontalAlignment = stretch ? HorizontalAlignment.Stretch : HorizontalAlignment.Left,
+                HorizontalAlignment = block ? HorizontalAlignment.Stretch : HorizontalAlignment.Left,
                 Template = Themes.ButtonTemplate,
             };
 
