@@ -83,7 +83,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
             _dsModelBox.Items.Add(new ComboBoxItem { Content = "deepseek-reasoner" });
             // Set from AppState before the handler is attached, so building the panel does not
             // write AppState.DeepSeekModel. Only a later user selection does.
-            _dsModelBox.SelectedIndex = AppState.DeepSeekModel == "deepseek-reasoner" ? 1 : 0;
+            StyleCard.SelectByContent(_dsModelBox, AppState.DeepSeekModel);
             _dsModelBox.SelectionChanged += (s, e) =>
                 AppState.DeepSeekModel = (_dsModelBox.SelectedItem as ComboBoxItem)?.Content as string ?? "deepseek-chat";
             return _dsModelBox;

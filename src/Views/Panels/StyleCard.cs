@@ -219,7 +219,7 @@ namespace ElvaLix.WordAddIn.Views.Panels
         /// none matches, including null content against string items, it selects index 0. This is
         /// why each list keeps its fallback choice first.
         /// </summary>
-        private static void SelectByContent(ComboBox cb, string content)
+        internal static void SelectByContent(ComboBox cb, string content)
         {
             for (int i = 0; i < cb.Items.Count; i++)
             {
